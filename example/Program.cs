@@ -73,8 +73,8 @@ class ContactList : IDetailFormOwner {
     }
     public event EventHandler DataControlContextChangedWeakEvent;
 
-    public DetailFormViewModelBase Open(DetailFormViewModelBase form, DetailFormViewModelBase parent = null) {
-        ((IDetailFormViewModel)form).Initialize(this, parent, new ExpandoObject());
+    public DetailFormViewModelBase Open(DetailFormViewModelBase form) {
+        ((IDetailFormViewModel)form).Initialize(this, null, new ExpandoObject());
         return form;
     }
     public void Print(string step) {
