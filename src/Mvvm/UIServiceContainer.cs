@@ -52,8 +52,7 @@ namespace DevExpress.Maui.Mvvm {
             public ServiceInfo(string key, object service) {
                 // A null key is stored as an empty key, so registering with null and looking up
                 // with an empty string match each other.
-                key = key ?? string.Empty;
-                Key = key;
+                Key = key ?? string.Empty;
                 Service = service;
             }
             public bool Is(Type t, string key) {
